@@ -134,6 +134,8 @@ public class UIShop : MonoBehaviour
 			if(PlayerPrefs.GetInt("CARBUY")>=2)
 			{
 				img_lock.enabled = false;
+				txt_price.enabled = false;
+				img_price.enabled = false;
 				btn_buy.interactable = false;
 				btn_select.interactable = true;
 			}
@@ -190,6 +192,7 @@ public class UIShop : MonoBehaviour
 				PlayerPrefs.SetInt("MONEY",PlayerPrefs.GetInt("MONEY")- car_price3);
 				PlayerPrefs.SetInt("CARBUY",3);
 			}
+			my_Money.text = PlayerPrefs.GetInt ("MONEY").ToString ();
 		}
 		else if(operation=="Select")
 		{
