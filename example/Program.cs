@@ -80,15 +80,15 @@ public static class Game
 		string name = words.Length > 1 ? words[1] : "";
 		UIMenu menu = Engine.Find<UIMenu>();
 		UIShop shop = Engine.Find<UIShop>();
+		Toggle sound = menu != null ? menu.sound : shop?.sound;
 		if(words[0] == "click")
 		{
 			menu?.PointerDown(name);
 			shop?.PointerEnter(name);
 			Engine.Find<UIOption>()?.PointerDown();
 		}
-		else if(words[0] == "toggle" && (menu != null || shop != null))
+		else if(words[0] == "toggle" && sound != null)
 		{
-			Toggle sound = menu != null ? menu.sound : shop.sound;
 			sound.isOn = !sound.isOn;
 			menu?.manageSound();
 			shop?.manageSound();
@@ -118,9 +118,10 @@ public static class Game
 		string screen = "scene " + Engine.scene + ", music " + (Camera.main.GetComponent<AudioSource>().isPlaying ? "on" : "off");
 		UIMenu menu = Engine.Find<UIMenu>();
 		UIShop shop = Engine.Find<UIShop>();
-		if(menu != null || shop != null)
+		Toggle sound = menu != null ? menu.sound : shop?.sound;
+		if(sound != null)
 		{
-			screen += ", sound toggle " + ((menu != null ? menu.sound : shop.sound).isOn ? "on" : "off");
+			screen += ", sound toggle " + (sound.isOn ? "on" : "off");
 		}
 		if(shop != null)
 		{
