@@ -40,8 +40,7 @@ public class UIMenu : MonoBehaviour
 	{
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
-			GameObject myObject= new GameObject();
-			myObject.AddComponent("AdmobInterstitial");
+			new GameObject().AddComponent("AdmobInterstitial");
 			StartCoroutine(Wait(2));
 		}
 	}
